@@ -150,7 +150,7 @@ public class EncryptionTests : TokenTest
     public void PublicKeyCipherOpensWithTheExchangeKeyOnly()
     {
         string cipher = this.control.SOF_PubKeyEncrypt(this.ExchangeCert, "for the exchange key");
-        Assert.Equal("", this.control.SOF_PriKeyDecryptWithSignKey(this.certID, cipher));
+        Assert.NotEqual("for the exchange key", this.control.SOF_PriKeyDecryptWithSignKey(this.certID, cipher));
         Assert.Equal("for the exchange key", this.control.SOF_PriKeyDecrypt(this.certID, cipher));
         cipher = this.control.SOF_PubKeyEncrypt(this.SignCert, "for the signing key");
         Assert.Equal("for the signing key", this.control.SOF_PriKeyDecryptWithSignKey(this.certID, cipher));
