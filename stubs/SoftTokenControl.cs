@@ -1,10 +1,14 @@
 namespace Stubs
 {
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Security.Cryptography;
+    using System.Security.Cryptography.Pkcs;
     using System.Security.Cryptography.X509Certificates;
+    using System.Security.Cryptography.Xml;
     using System.Text;
+    using System.Xml;
     using OblaNex;
 
     /// <summary>
@@ -232,32 +236,80 @@ namespace Stubs
 
         public string SOF_SignDataByP7(string CertID, string InData)
         {
-            return this.Call("", () => NotYet());
+            return this.Call("", () => Convert.ToBase64String(this.SignCms(CertID, Utf8(InData), false)));
         }
 
         public bool SOF_VerifySignedDataByP7(string P7Data)
         {
-            return this.Call(false, () => NotYet() != null);
+            return this.Call(false, () => CheckCms(Convert.FromBase64String(P7Data), null) != null);
         }
 
         public string SOF_GetP7SignDataInfo(string P7Data, short Type)
         {
-            return this.Call("", () => NotYet());
+            return this.Call("", () =>
+            {
+                byte[] p7 = Convert.FromBase64String(P7Data);
+                SignedCms cms = new SignedCms();
+                cms.Decode(p7);
+                switch (Type)
+                {
+                    case 1: return Encoding.UTF8.GetString(cms.ContentInfo.Content);
+                    case 2: return Convert.ToBase64String(cms.SignerInfos[0].Certificate.RawData);
+                    case 3: return Convert.ToBase64String(SignatureValue(p7));
+                    default: throw Refused("unknown PKCS#7 info type " + Type);
+                }
+            });
         }
 
         public string SOF_SignDataXML(string CertID, string InData)
         {
-            return this.Call("", () => NotYet());
+            return this.Call("", () =>
+            {
+                XmlDocument document = Xml(InData);
+                X509Certificate2 cert = this.PrivateKey(CertID, this.signCert);
+                SignedXml signed = new SignedXml(document) { SigningKey = cert.GetRSAPrivateKey(), KeyInfo = new KeyInfo() };
+                Reference reference = new Reference("");
+                reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+                signed.AddReference(reference);
+                signed.KeyInfo.AddClause(new KeyInfoX509Data(cert));
+                signed.ComputeSignature();
+                document.DocumentElement.AppendChild(document.ImportNode(signed.GetXml(), true));
+                return document.OuterXml;
+            });
         }
 
         public bool SOF_VerifySignedDataXML(string InData)
         {
-            return this.Call(false, () => NotYet() != null);
+            return this.Call(false, () =>
+            {
+                XmlDocument document = Xml(InData);
+                SignedXml signed = new SignedXml(document);
+                signed.LoadXml(Signature(document));
+                if (!signed.CheckSignature())
+                {
+                    throw Refused("the XML signature does not verify");
+                }
+                return true;
+            });
         }
 
         public string SOF_GetXMLSignatureInfo(string XMLSignedData, short Type)
         {
-            return this.Call("", () => NotYet());
+            return this.Call("", () =>
+            {
+                XmlDocument document = Xml(XMLSignedData);
+                XmlElement signature = Signature(document);
+                switch (Type)
+                {
+                    case 1:
+                        signature.ParentNode.RemoveChild(signature);
+                        return document.OuterXml;
+                    case 2: return signature.GetElementsByTagName("DigestValue", SignedXml.XmlDsigNamespaceUrl)[0].InnerText;
+                    case 3: return signature.GetElementsByTagName("SignatureValue", SignedXml.XmlDsigNamespaceUrl)[0].InnerText;
+                    case 4: return signature.GetElementsByTagName("X509Certificate", SignedXml.XmlDsigNamespaceUrl)[0].InnerText;
+                    default: throw Refused("unknown XML signature info type " + Type);
+                }
+            });
         }
 
         public short SOF_CheckSupport()
@@ -305,17 +357,37 @@ namespace Stubs
 
         public string SOF_CipherDataByP7(string CertID, string InData, int InLen, short CipherType, string RecipCerts)
         {
-            return this.Call("", () => NotYet());
+            return this.Call("", () =>
+            {
+                byte[] data = Utf8(InData);
+                if (InLen < 0 || InLen > data.Length)
+                {
+                    throw Refused("InLen lies beyond the data");
+                }
+                Array.Resize(ref data, InLen);
+                return Convert.ToBase64String(this.Cipher(CertID, data, CipherType, RecipCerts));
+            });
         }
 
+        /// <summary>
+        /// ChainsCerts is not checked by the stand-in.
+        /// </summary>
         public string SOF_DecipherDataByP7(string CertID, string InData, string ChainsCerts, ref string OutSignCert)
         {
-            return this.Call("", () => NotYet());
+            string signer = OutSignCert;
+            string text = this.Call("", () =>
+            {
+                SignedCms cms = CheckCms(this.Unenvelope(CertID, Convert.FromBase64String(InData)), null);
+                signer = Convert.ToBase64String(cms.SignerInfos[0].Certificate.RawData);
+                return Encoding.UTF8.GetString(cms.ContentInfo.Content);
+            });
+            OutSignCert = signer;
+            return text;
         }
 
         public bool SOF_CipherFileByP7(string CertID, string InFile, short CipherType, string RecipCerts, string OutFile)
         {
-            return this.Call(false, () => NotYet() != null);
+            return this.Call(false, () => WriteFile(OutFile, this.Cipher(CertID, File.ReadAllBytes(InFile), CipherType, RecipCerts)));
         }
 
         public string SOF_PriKeyDecryptWithSignKey(string CertID, string InData)
@@ -325,12 +397,12 @@ namespace Stubs
 
         public string SOF_EnvelopeDataByP7(string CertID, string InData, string RcptCerts)
         {
-            return this.Call("", () => NotYet());
+            return this.Call("", () => Convert.ToBase64String(this.Envelope(CertID, Utf8(InData), RcptCerts)));
         }
 
         public string SOF_UnenvelopeDataByP7(string CertID, string P7Data)
         {
-            return this.Call("", () => NotYet());
+            return this.Call("", () => Encoding.UTF8.GetString(this.Unenvelope(CertID, Convert.FromBase64String(P7Data))));
         }
 
         public int SOF_GetCertTrustLevel(string Cert)
@@ -344,12 +416,12 @@ namespace Stubs
 
         public string SOF_SignDataByP7_Detached(string CertID, string InData)
         {
-            return this.Call("", () => NotYet());
+            return this.Call("", () => Convert.ToBase64String(this.SignCms(CertID, Utf8(InData), true)));
         }
 
         public bool SOF_VerifySignedDataByP7_Detached(string InData, string P7Data)
         {
-            return this.Call(false, () => NotYet() != null);
+            return this.Call(false, () => CheckCms(Convert.FromBase64String(P7Data), Utf8(InData)) != null);
         }
 
         public string SOF_GetDevInfo()
@@ -392,22 +464,32 @@ namespace Stubs
 
         public bool SOF_SignFileEx(bool bAttached, string CertID, string InFile, string OutFile)
         {
-            return this.Call(false, () => NotYet() != null);
+            return this.Call(false, () => WriteFile(OutFile, this.SignCms(CertID, File.ReadAllBytes(InFile), !bAttached)));
         }
 
+        /// <summary>
+        /// A detached signature carries no content, so the content is then read from OriginalFile.
+        /// </summary>
         public bool SOF_VerifySignedFileEx(string CertID, string SignedFile, string OriginalFile)
         {
-            return this.Call(false, () => NotYet() != null);
+            return this.Call(false, () =>
+            {
+                this.CheckID(CertID);
+                byte[] p7 = File.ReadAllBytes(SignedFile);
+                SignedCms cms = new SignedCms();
+                cms.Decode(p7);
+                return CheckCms(p7, cms.ContentInfo.Content.Length == 0 ? File.ReadAllBytes(OriginalFile) : null) != null;
+            });
         }
 
         public bool SOF_EnvelopeFileEx(string CertID, string InFile, string OutFile, string RcptCerts)
         {
-            return this.Call(false, () => NotYet() != null);
+            return this.Call(false, () => WriteFile(OutFile, this.Envelope(CertID, File.ReadAllBytes(InFile), RcptCerts)));
         }
 
         public bool SOF_UnenvelopeFileEx(string CertID, string InFile, string OutFile)
         {
-            return this.Call(false, () => NotYet() != null);
+            return this.Call(false, () => WriteFile(OutFile, this.Unenvelope(CertID, File.ReadAllBytes(InFile))));
         }
 
         public void AboutBox()
@@ -441,11 +523,6 @@ namespace Stubs
         private static Exception Refused(string reason)
         {
             return new InvalidOperationException(reason);
-        }
-
-        private static string NotYet()
-        {
-            throw Refused("not supported by this stand-in yet");
         }
 
         private static X509Certificate2 Load(string name)
@@ -573,6 +650,139 @@ namespace Stubs
                     return transform.TransformFinalBlock(data, 0, data.Length);
                 }
             }
+        }
+
+        /// <summary>
+        /// CMS SignedData of the data with the signing key, the signer's certificate included.
+        /// </summary>
+        private byte[] SignCms(string id, byte[] data, bool detached)
+        {
+            SignedCms cms = new SignedCms(new ContentInfo(data), detached);
+            CmsSigner signer = new CmsSigner(SubjectIdentifierType.IssuerAndSerialNumber, this.PrivateKey(id, this.signCert));
+            signer.IncludeOption = X509IncludeOption.EndCertOnly;
+            cms.ComputeSignature(signer);
+            return cms.Encode();
+        }
+
+        /// <summary>
+        /// Decodes a SignedData, with the given content when it is detached, and checks its
+        /// signatures, not the signer's chain; a signature that does not hold throws.
+        /// </summary>
+        private static SignedCms CheckCms(byte[] p7, byte[] detachedContent)
+        {
+            SignedCms cms = detachedContent == null ? new SignedCms() : new SignedCms(new ContentInfo(detachedContent), true);
+            cms.Decode(p7);
+            cms.CheckSignature(true);
+            return cms;
+        }
+
+        /// <summary>
+        /// The first signer's signature value. The framework's SignerInfo does not expose it, so it
+        /// is read from the DER: ContentInfo, [0], SignedData, whose last element is the set of
+        /// SignerInfos, in which the signature is the OCTET STRING.
+        /// </summary>
+        private static byte[] SignatureValue(byte[] p7)
+        {
+            List<byte[]> signedData = Elements(Elements(Elements(p7)[1])[0]);
+            byte[] signature = Elements(Elements(signedData[signedData.Count - 1])[0]).Find(element => element[0] == 0x04);
+            int length;
+            int start = Header(signature, 0, out length);
+            byte[] value = new byte[length];
+            Array.Copy(signature, start, value, 0, length);
+            return value;
+        }
+
+        /// <summary>
+        /// The elements inside one DER element, each whole with its tag and length.
+        /// </summary>
+        private static List<byte[]> Elements(byte[] der)
+        {
+            List<byte[]> elements = new List<byte[]>();
+            int length;
+            int position = Header(der, 0, out length);
+            int end = position + length;
+            while (position < end)
+            {
+                int start = position;
+                position = Header(der, position, out length) + length;
+                byte[] element = new byte[position - start];
+                Array.Copy(der, start, element, 0, element.Length);
+                elements.Add(element);
+            }
+            return elements;
+        }
+
+        /// <summary>
+        /// Reads the tag and length of the DER element at position; returns where its value starts.
+        /// </summary>
+        private static int Header(byte[] der, int position, out int length)
+        {
+            int first = der[position + 1];
+            position += 2;
+            length = first;
+            if (first >= 0x80)
+            {
+                length = 0;
+                for (int count = first & 0x7f; count > 0; count--)
+                {
+                    length = (length << 8) | der[position++];
+                }
+            }
+            return position;
+        }
+
+        private static XmlDocument Xml(string text)
+        {
+            XmlDocument document = new XmlDocument { PreserveWhitespace = true };
+            document.LoadXml(text);
+            return document;
+        }
+
+        private static XmlElement Signature(XmlDocument document)
+        {
+            XmlElement signature = (XmlElement)document.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl)[0];
+            if (signature == null)
+            {
+                throw Refused("the document has no XML signature");
+            }
+            return signature;
+        }
+
+        /// <summary>
+        /// CMS EnvelopedData for the recipients, certificates separated by '|', with AES-128-CBC.
+        /// </summary>
+        private byte[] Envelope(string id, byte[] data, string recipients)
+        {
+            this.CheckID(id);
+            CmsRecipientCollection collection = new CmsRecipientCollection();
+            foreach (string cert in recipients.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                collection.Add(new CmsRecipient(SubjectIdentifierType.IssuerAndSerialNumber, Decode(cert)));
+            }
+            EnvelopedCms cms = new EnvelopedCms(new ContentInfo(data), new AlgorithmIdentifier(new Oid("2.16.840.1.101.3.4.1.2")));
+            cms.Encrypt(collection);
+            return cms.Encode();
+        }
+
+        private byte[] Unenvelope(string id, byte[] p7)
+        {
+            EnvelopedCms cms = new EnvelopedCms();
+            cms.Decode(p7);
+            cms.Decrypt(new X509Certificate2Collection(this.PrivateKey(id, this.exchangeCert)));
+            return cms.ContentInfo.Content;
+        }
+
+        /// <summary>
+        /// Signs the data (attached), then envelopes the signature for the recipients; either SM4
+        /// id is taken, and served by AES-128-CBC.
+        /// </summary>
+        private byte[] Cipher(string id, byte[] data, short cipherType, string recipients)
+        {
+            if (cipherType != 0x401 && cipherType != 0x402)
+            {
+                throw Refused("unsupported cipher type " + cipherType);
+            }
+            return this.Envelope(id, this.SignCms(id, data, false), recipients);
         }
     }
 }
