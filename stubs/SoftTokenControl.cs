@@ -37,7 +37,7 @@ namespace Stubs
 
         private string userPin = "123456";
 
-        private string adminPin = "12345678";
+        private readonly string adminPin = "12345678";
 
         private bool forceLogin;
 
@@ -352,7 +352,7 @@ namespace Stubs
 
         public void SOF_SetForceLogin(bool bForceLogin)
         {
-            this.Call(0, () => (this.forceLogin = bForceLogin) ? 1 : 0);
+            this.Call(false, () => this.forceLogin = bForceLogin);
         }
 
         public string SOF_CipherDataByP7(string CertID, string InData, int InLen, short CipherType, string RecipCerts)
