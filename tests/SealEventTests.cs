@@ -53,11 +53,14 @@ public class SealEventTests
     [Fact]
     public void DisposeUnadvisesEverySinkLeft()
     {
-        this.events.add_PdfClick((page, x, y) => this.heard.Add("PdfClick"));
+        _DGalnoRaAxExEvents_PdfClickEventHandler click = (page, x, y) => this.heard.Add("PdfClick");
+        this.events.add_PdfClick(click);
         this.events.add_UnStampEvent(() => this.heard.Add("UnStampEvent"));
         ((IDisposable)this.events).Dispose();
         this.source.RaisePdfClick(1, 2, 3);
         this.source.RaiseUnStampEvent();
         Assert.Empty(this.heard);
+        // A handler taken off after Dispose is no longer advised: removing it does nothing.
+        this.events.remove_PdfClick(click);
     }
 }

@@ -9,8 +9,10 @@ namespace GallaRen
     internal sealed partial class _DGalnoRaAxExEvents_EventProvider
     {
         /// <summary>
-        /// Unadvises every sink still in the list and releases the connection point. Dispose calls
-        /// it directly; like a finalizer it must not throw, so any failure is swallowed.
+        /// Unadvises every sink still in the list and releases the connection point, then nulls both
+        /// fields as the last remove does, so a later remove finds nothing and a later add calls
+        /// Init again. Dispose calls it directly; like a finalizer it must not throw, so any
+        /// failure is swallowed.
         /// </summary>
         public void Finalize()
         {
@@ -32,6 +34,8 @@ namespace GallaRen
                 catch (Exception)
                 {
                 }
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
             }
         }
     }
